@@ -1,0 +1,48 @@
+namespace IxmeZa
+{
+    using System.Configuration;
+    using System.Web.Configuration;
+    using System.Web;
+
+    #region PubConstant
+    /// <summary>
+    /// PubConstant 的摘要说明
+    /// </summary>
+    public class PubConstant
+    {
+        /// <summary>
+        /// 连接字符串
+        /// </summary>
+        public static string ConnectionString
+        {
+            get
+            {
+                string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + ConfigurationManager.AppSettings["DBPath"] + ";Persist Security Info=True;";
+                string conStringEncrypt = ConfigurationManager.AppSettings["ConStringEncrypt"];
+                if (conStringEncrypt == "true")
+                {
+                    connectionStr = DESEncrypt.Decrypt(connectionStr);
+                }
+                return connectionStr;
+            }
+        }
+
+        /// <summary>
+        /// 得到连接字符串
+        /// </summary>
+        /// <param name="configName">连接字符串名称</param>
+        /// <returns></returns>
+        public static string GetConnectionString(string configName)
+        {
+            string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + ConfigurationManager.AppSettings["DBPath"] + ";Persist Security Info=True;";
+            //从配置文件里读取数据库连接是否是加密方式，ConStringEncrypt是设置加密的方式。
+            string conStringEncrypt = ConfigurationManager.AppSettings["ConStringEncrypt"];
+            if (conStringEncrypt == "true")
+            {
+                connectionStr = DESEncrypt.Decrypt(connectionStr);
+            }
+            return connectionStr;
+        }
+    }
+    #endregion PubConstant
+}
