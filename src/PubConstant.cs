@@ -17,12 +17,13 @@ namespace IxmeZa
         {
             get
             {
-                string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + ConfigurationManager.AppSettings["DBPath"] + ";Persist Security Info=True;";
+                string dbPath = ConfigurationManager.AppSettings["DBPath"];
                 string conStringEncrypt = ConfigurationManager.AppSettings["ConStringEncrypt"];
                 if (conStringEncrypt == "true")
                 {
-                    connectionStr = DESEncrypt.Decrypt(connectionStr);
+                    dbPath = DESEncrypt.Decrypt(dbPath);
                 }
+                string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
                 return connectionStr;
             }
         }
@@ -34,13 +35,14 @@ namespace IxmeZa
         /// <returns></returns>
         public static string GetConnectionString(string configName)
         {
-            string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + ConfigurationManager.AppSettings["DBPath"] + ";Persist Security Info=True;";
-            //从配置文件里读取数据库连接是否是加密方式，ConStringEncrypt是设置加密的方式。
+            string dbPath = ConfigurationManager.AppSettings["DBPath"];
+            //从配置文件里读取数据库路径是否是加密方式，ConStringEncrypt是设置加密的方式。
             string conStringEncrypt = ConfigurationManager.AppSettings["ConStringEncrypt"];
             if (conStringEncrypt == "true")
             {
-                connectionStr = DESEncrypt.Decrypt(connectionStr);
+                dbPath = DESEncrypt.Decrypt(dbPath);
             }
+            string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
             return connectionStr;
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
-using CydariaObvotorDAL;
 namespace IxmeZa
 {
 	/// <summary>

@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Data.OleDb;
 
-using FzjxcDAL;
-using FzjxcTools;
 namespace IxmeZa
 {
 	/// <summary>
