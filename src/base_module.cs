@@ -81,7 +81,6 @@ namespace IxmeZa
             strSql.Append(") values (");
             strSql.Append("@mkid,@mkmc,@sjid,@canshow,@imgindex");			
             strSql.Append(") ");
-            strSql.Append(";select @@IDENTITY");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@mkid", OleDbType.VarChar,50),
 					new OleDbParameter("@mkmc", OleDbType.VarChar,50),
@@ -177,7 +176,7 @@ namespace IxmeZa
 			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from base_module ");
-			strSql.Append(" where ID in ("+ids.ToString() + ")  ");
+			strSql.Append(" where lsh in ("+ids.ToString() + ")  ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{
