@@ -151,7 +151,6 @@ namespace IxmeZa
             strSql.Append(") values (");
             strSql.Append("@scripid,@gdsid,@bdyy,@bddx,@bdlx,@bdsl,@bz,@userid,@rq,@shzt,@checkid,@checkrq,@gdstm,@ysid,@cmid,@kcjj");
             strSql.Append(") ");
-            strSql.Append(";select @@IDENTITY");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@scripid", OleDbType.VarChar,50),
 					new OleDbParameter("@gdsid", OleDbType.VarChar,50),

@@ -138,7 +138,6 @@ namespace IxmeZa
 				strSql.Append(") values (");
 				strSql.Append("@gdsid,@gdstm,@spsl,@rq,@userid,@scripid,@bz,@checkrq,@checkid,@shzt,@ysid,@cmid,@zpsl,@sysl");
 				strSql.Append(") ");
-			strSql.Append(";select @@IDENTITY");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@gdsid", OleDbType.VarChar,10),
 					new OleDbParameter("@gdstm", OleDbType.VarChar,15),

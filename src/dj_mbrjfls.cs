@@ -197,7 +197,7 @@ namespace IxmeZa {
 			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from dj_mbrjfls ");
-			strSql.Append(" where ID in ("+ids.ToString() + ")  ");
+			strSql.Append(" where lsh in ("+ids.ToString() + ")  ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0) {
 				return true;

@@ -158,7 +158,6 @@ namespace IxmeZa
 			strSql.Append(") values (");
 			strSql.Append("@flh,@hyflh,@cmid,@cmzid,@gdsid,@providerid,@dptid,@dwbh,@zgh,@ggid,@jjid,@lbid,@mbrid,@ppbh,@workid,@ysid");
 			strSql.Append(") ");
-			strSql.Append(";select @@IDENTITY");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@flh", OleDbType.Integer,4),
 					new OleDbParameter("@hyflh", OleDbType.Integer,4),
@@ -220,7 +219,6 @@ namespace IxmeZa
 			strSql.Append("ysid = @ysid  ");
 			strSql.Append(" where 编号=@编号 ");
 			OleDbParameter[] parameters = {
-					new OleDbParameter("@编号", OleDbType.Integer,4),
 					new OleDbParameter("@flh", OleDbType.Integer,4),
 					new OleDbParameter("@hyflh", OleDbType.Integer,4),
 					new OleDbParameter("@cmid", OleDbType.Integer,4),
@@ -236,24 +234,25 @@ namespace IxmeZa
 					new OleDbParameter("@mbrid", OleDbType.Integer,4),
 					new OleDbParameter("@ppbh", OleDbType.Integer,4),
 					new OleDbParameter("@workid", OleDbType.Integer,4),
-					new OleDbParameter("@ysid", OleDbType.Integer,4)};
-			parameters[0].Value = 编号;
-			parameters[1].Value = flh;
-			parameters[2].Value = hyflh;
-			parameters[3].Value = cmid;
-			parameters[4].Value = cmzid;
-			parameters[5].Value = gdsid;
-			parameters[6].Value = providerid;
-			parameters[7].Value = dptid;
-			parameters[8].Value = dwbh;
-			parameters[9].Value = zgh;
-			parameters[10].Value = ggid;
-			parameters[11].Value = jjid;
-			parameters[12].Value = lbid;
-			parameters[13].Value = mbrid;
-			parameters[14].Value = ppbh;
-			parameters[15].Value = workid;
-			parameters[16].Value = ysid;
+					new OleDbParameter("@ysid", OleDbType.Integer,4),
+					new OleDbParameter("@编号", OleDbType.Integer,4)};
+			parameters[0].Value = flh;
+			parameters[1].Value = hyflh;
+			parameters[2].Value = cmid;
+			parameters[3].Value = cmzid;
+			parameters[4].Value = gdsid;
+			parameters[5].Value = providerid;
+			parameters[6].Value = dptid;
+			parameters[7].Value = dwbh;
+			parameters[8].Value = zgh;
+			parameters[9].Value = ggid;
+			parameters[10].Value = jjid;
+			parameters[11].Value = lbid;
+			parameters[12].Value = mbrid;
+			parameters[13].Value = ppbh;
+			parameters[14].Value = workid;
+			parameters[15].Value = ysid;
+			parameters[16].Value = 编号;
 
             int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
             if (rows > 0)

@@ -242,7 +242,7 @@ namespace IxmeZa
 			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from sys_kcls ");
-			strSql.Append(" where ID in ("+idList.ToString() + ")  ");
+			strSql.Append(" where lsh in ("+idList.ToString() + ")  ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0)
 			{

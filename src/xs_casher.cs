@@ -166,7 +166,6 @@ namespace IxmeZa
             strSql.Append(") values (");
             strSql.Append("@casherid,@rq,@jyh,@sal_sl,@sal_je,@sal_disc,@ret_sl,@ret_je,@xj,@zp,@xyk,@hyk,@gwq,@qt,@xfjf,@xfml,@qk,@hykjc");
             strSql.Append(") ");
-            strSql.Append(";select @@IDENTITY");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@casherid", OleDbType.VarChar,50),
 					new OleDbParameter("@rq", OleDbType.Date),

@@ -162,7 +162,7 @@ namespace IxmeZa {
 			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from xs_cxy ");
-			strSql.Append(" where ID in ("+ids.ToString() + ")  ");
+			strSql.Append(" where lsh in ("+ids.ToString() + ")  ");
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString());
 			if (rows > 0) {
 				return true;
