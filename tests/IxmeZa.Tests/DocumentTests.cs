@@ -10,33 +10,13 @@ namespace IxmeZa.Tests
         [Fact]
         public void StockInOutLog()
         {
-            crk_ls first = Records.Fill(new crk_ls(), 1); first.Add(); first.lsh = Records.Last("crk_ls");
-            crk_ls second = Records.Fill(new crk_ls(), 2); second.Add(); second.lsh = Records.Last("crk_ls");
-            Records.AssertSame(first, new crk_ls(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            crk_ls read = new crk_ls(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            Assert.Equal(2, Records.Count(first.GetList("lsh in (" + first.lsh + "," + second.lsh + ")")));
-            Assert.True(first.Delete(first.lsh)); Assert.False(first.Exists(first.lsh)); Assert.True(first.Exists(second.lsh));
-            Assert.True(second.Delete(second.lsh));
+            Jobs.Numbered<crk_ls>("crk_ls", false);
         }
 
         [Fact]
         public void StockChangeDocuments()
         {
-            dj_kcbd first = Records.Fill(new dj_kcbd(), 1); first.Save(); first.lsh = Records.Last("dj_kcbd");
-            dj_kcbd second = Records.Fill(new dj_kcbd(), 2); Assert.True(second.Add()); second.lsh = Records.Last("dj_kcbd");
-            dj_kcbd third = Records.Fill(new dj_kcbd(), 3); third.Add(); third.lsh = Records.Last("dj_kcbd");
-            Records.AssertSame(first, new dj_kcbd(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            Records.AssertSame(first, new dj_kcbd(first.lsh));
-            Records.Fill(first, 5, "lsh"); first.Save();
-            dj_kcbd read = new dj_kcbd(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            string all = "lsh in (" + first.lsh + "," + second.lsh + "," + third.lsh + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.lsh + "", second.lsh + "" }, Records.Keys(first.GetList(2, all, "lsh desc")));
-            Assert.True(first.DeleteList(second.lsh + ", x," + third.lsh));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.lsh));
+            Jobs.Numbered<dj_kcbd>("dj_kcbd", true);
         }
 
         [Fact]
@@ -63,20 +43,7 @@ namespace IxmeZa.Tests
         [Fact]
         public void MemberPointsLog()
         {
-            dj_mbrjfls first = Records.Fill(new dj_mbrjfls(), 1); first.Save(); first.lsh = Records.Last("dj_mbrjfls");
-            dj_mbrjfls second = Records.Fill(new dj_mbrjfls(), 2); second.Add(); second.lsh = Records.Last("dj_mbrjfls");
-            dj_mbrjfls third = Records.Fill(new dj_mbrjfls(), 3); third.Add(); third.lsh = Records.Last("dj_mbrjfls");
-            Records.AssertSame(first, new dj_mbrjfls(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            Records.AssertSame(first, new dj_mbrjfls(first.lsh));
-            Records.Fill(first, 5, "lsh"); first.Save();
-            dj_mbrjfls read = new dj_mbrjfls(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            string all = "lsh in (" + first.lsh + "," + second.lsh + "," + third.lsh + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.lsh + "", second.lsh + "" }, Records.Keys(first.GetList(2, all, "lsh desc")));
-            Assert.True(first.DeleteList(second.lsh + ", x," + third.lsh));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.lsh));
+            Jobs.Numbered<dj_mbrjfls>("dj_mbrjfls", true);
         }
 
         [Fact]
@@ -99,21 +66,7 @@ namespace IxmeZa.Tests
         [Fact]
         public void LastNumbersUsed()
         {
-            sysMaxId first = Records.Fill(new sysMaxId(), 1); first.Save(); first.编号 = Records.Last("sysMaxId", "编号");
-            sysMaxId second = Records.Fill(new sysMaxId(), 2); second.Add(); second.编号 = Records.Last("sysMaxId", "编号");
-            sysMaxId third = Records.Fill(new sysMaxId(), 3); third.Add(); third.编号 = Records.Last("sysMaxId", "编号");
-            Records.AssertSame(first, new sysMaxId(first.编号));
-            Records.Fill(first, 4, "编号"); Assert.True(first.Update());
-            Records.AssertSame(first, new sysMaxId(first.编号));
-            Records.AssertSame(second, new sysMaxId(second.编号));
-            Records.Fill(first, 5, "编号"); first.Save();
-            sysMaxId read = new sysMaxId(); read.GetModel(first.编号); Records.AssertSame(first, read);
-            string all = "编号 in (" + first.编号 + "," + second.编号 + "," + third.编号 + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.编号 + "", second.编号 + "" }, Records.Keys(first.GetList(2, all, "编号 desc"), "编号"));
-            Assert.True(first.DeleteList(second.编号 + ", x," + third.编号));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.编号));
+            Jobs.Numbered<sysMaxId>("sysMaxId", true, "编号");
         }
 
         [Fact]
@@ -152,71 +105,25 @@ namespace IxmeZa.Tests
         [Fact]
         public void StockHistory()
         {
-            sys_kcls first = Records.Fill(new sys_kcls(), 1); first.Save(); first.lsh = Records.Last("sys_kcls");
-            sys_kcls second = Records.Fill(new sys_kcls(), 2); second.Add(); second.lsh = Records.Last("sys_kcls");
-            sys_kcls third = Records.Fill(new sys_kcls(), 3); third.Add(); third.lsh = Records.Last("sys_kcls");
-            Records.AssertSame(first, new sys_kcls(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            Records.AssertSame(first, new sys_kcls(first.lsh));
-            Records.Fill(first, 5, "lsh"); first.Save();
-            sys_kcls read = new sys_kcls(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            string all = "lsh in (" + first.lsh + "," + second.lsh + "," + third.lsh + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.lsh + "", second.lsh + "" }, Records.Keys(first.GetList(2, all, "lsh desc")));
-            Assert.True(first.DeleteList(second.lsh + ", x," + third.lsh));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.lsh));
+            Jobs.Numbered<sys_kcls>("sys_kcls", true);
         }
 
         [Fact]
         public void CashierTakings()
         {
-            xs_casher first = Records.Fill(new xs_casher(), 1); first.Save(); first.lsh = Records.Last("xs_casher");
-            xs_casher second = Records.Fill(new xs_casher(), 2); second.Add(); second.lsh = Records.Last("xs_casher");
-            xs_casher third = Records.Fill(new xs_casher(), 3); third.Add(); third.lsh = Records.Last("xs_casher");
-            Records.AssertSame(first, new xs_casher(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            Records.AssertSame(first, new xs_casher(first.lsh));
-            Records.Fill(first, 5, "lsh"); first.Save();
-            xs_casher read = new xs_casher(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            string all = "lsh in (" + first.lsh + "," + second.lsh + "," + third.lsh + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.lsh + "", second.lsh + "" }, Records.Keys(first.GetList(2, all, "lsh desc")));
-            Assert.True(first.DeleteList(second.lsh + ", x," + third.lsh));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.lsh));
+            Jobs.Numbered<xs_casher>("xs_casher", true);
         }
 
         [Fact]
         public void SalesClerksShares()
         {
-            xs_cxy first = Records.Fill(new xs_cxy(), 1); first.Save(); first.lsh = Records.Last("xs_cxy");
-            xs_cxy second = Records.Fill(new xs_cxy(), 2); second.Add(); second.lsh = Records.Last("xs_cxy");
-            xs_cxy third = Records.Fill(new xs_cxy(), 3); third.Add(); third.lsh = Records.Last("xs_cxy");
-            Records.AssertSame(first, new xs_cxy(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            Records.AssertSame(first, new xs_cxy(first.lsh));
-            Records.Fill(first, 5, "lsh"); first.Save();
-            xs_cxy read = new xs_cxy(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            string all = "lsh in (" + first.lsh + "," + second.lsh + "," + third.lsh + ")";
-            Assert.Equal(3, Records.Count(first.GetList(all)));
-            Assert.Equal(new[] { third.lsh + "", second.lsh + "" }, Records.Keys(first.GetList(2, all, "lsh desc")));
-            Assert.True(first.DeleteList(second.lsh + ", x," + third.lsh));
-            Assert.Equal(1, Records.Count(first.GetList(all)));
-            Assert.True(first.Delete()); Assert.False(first.Exists(first.lsh));
+            Jobs.Numbered<xs_cxy>("xs_cxy", true);
         }
 
         [Fact]
         public void SaleLines()
         {
-            xs_ls first = Records.Fill(new xs_ls(), 1); first.Add(); first.lsh = Records.Last("xs_ls");
-            xs_ls second = Records.Fill(new xs_ls(), 2); second.Add(); second.lsh = Records.Last("xs_ls");
-            Records.AssertSame(first, new xs_ls(first.lsh));
-            Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
-            xs_ls read = new xs_ls(); read.GetModel(first.lsh); Records.AssertSame(first, read);
-            Assert.Equal(2, Records.Count(first.GetList("lsh in (" + first.lsh + "," + second.lsh + ")")));
-            Assert.True(first.Delete(first.lsh)); Assert.False(first.Exists(first.lsh)); Assert.True(first.Exists(second.lsh));
-            Assert.True(second.Delete(second.lsh));
+            Jobs.Numbered<xs_ls>("xs_ls", false);
         }
 
         [Fact]
