@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.IO;
 using System.Web.Security;
+using System.Configuration;
 
 namespace IxmeZa
 {
@@ -12,10 +13,10 @@ namespace IxmeZa
     /// </summary>
     public class DESEncrypt
     {
-        //默认密钥向量。
+        //默认密钥向量：应用程序设置 DESKey，未设置时用内置密钥。
         public static string Encrypt(string Text)
         {
-            return Encrypt(Text, "CHANGE_ME_DES_KEY");
+            return Encrypt(Text, ConfigurationManager.AppSettings["DESKey"] ?? "CHANGE_ME_DES_KEY");
         }
         /// <summary>
         /// 加密函数。
@@ -47,7 +48,7 @@ namespace IxmeZa
         /// <param name="Text">需解密的字符串。</param>
         /// <returns>解密后的字符串。</returns>
         public static string Decrypt(string Text) {
-            return Decrypt(Text, "CHANGE_ME_DES_KEY");
+            return Decrypt(Text, ConfigurationManager.AppSettings["DESKey"] ?? "CHANGE_ME_DES_KEY");
         }
         public static string Decrypt(string Text, string sKey)
         {

@@ -137,6 +137,10 @@ namespace IxmeZa
         {
             OleDbCommand cmd=new OleDbCommand();
             cmd.Connection=Oledbconnection;
+            if (Oledbconnection.State == ConnectionState.Closed)
+            {
+                Oledbconnection.Open();
+            }
             OleDbTransaction tx=Oledbconnection.BeginTransaction();
             cmd.Transaction=tx;
             try
@@ -157,6 +161,11 @@ namespace IxmeZa
                 tx.Rollback();
                 throw new Exception(E.Message);
             }
+            catch
+            {
+                tx.Rollback();
+                throw;
+            }
         }
         /// <summary>
         /// 执行带一个参数的SQL语句
@@ -173,6 +182,10 @@ namespace IxmeZa
             cmd.Parameters.Add(strcontent);
             try
             {
+                if (Oledbconnection.State == ConnectionState.Closed)
+                {
+                    Oledbconnection.Open();
+                }
                 int rows = cmd.ExecuteNonQuery();
                 return rows;
             }
@@ -200,6 +213,10 @@ namespace IxmeZa
             cmd.Parameters.Add(myParameter);
             try
             {
+                if (Oledbconnection.State == ConnectionState.Closed)
+                {
+                    Oledbconnection.Open();
+                }
                 int rows = cmd.ExecuteNonQuery();
                 return rows;
             }
@@ -252,6 +269,10 @@ namespace IxmeZa
             OleDbCommand cmd = new OleDbCommand(strSQL, Oledbconnection);
             try
             {
+                if (Oledbconnection.State == ConnectionState.Closed)
+                {
+                    Oledbconnection.Open();
+                }
                 OleDbDataReader myReader = cmd.ExecuteReader();
                 return myReader;
             }
@@ -328,6 +349,10 @@ namespace IxmeZa
         /// <param name="SQLStringList">SQL语句的哈希表（key为sql语句，value是该语句的OleDbParameter[]）</param>
         public static void ExecuteSqlTran(System.Collections.Hashtable sqlStringList)
         {
+            if (Oledbconnection.State == ConnectionState.Closed)
+            {
+                Oledbconnection.Open();
+            }
             using (OleDbTransaction trans = Oledbconnection.BeginTransaction())
             {
                 OleDbCommand cmd = new OleDbCommand();

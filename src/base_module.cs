@@ -94,6 +94,7 @@ namespace IxmeZa
 			parameters[4].Value = imgindex;
 
 			DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);			
+			lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
 		}
 		/// <summary>
 		/// 更新一条数据
@@ -173,6 +174,10 @@ namespace IxmeZa
 					}
 					ids.Append(id);
 				}
+			}
+			if (ids.Length == 0)
+			{
+				return false;
 			}
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from base_module ");

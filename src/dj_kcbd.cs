@@ -185,6 +185,7 @@ namespace IxmeZa
             parameters[14].Value = cmid;
             parameters[15].Value = kcjj;
             int result = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+            lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
 
             if (result > 0)
             {

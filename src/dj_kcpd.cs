@@ -169,6 +169,7 @@ namespace IxmeZa
 			parameters[13].Value = sysl;
 
 			int rows=DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
 			if (rows > 0)
 			{
 				return true;

@@ -75,7 +75,7 @@ namespace IxmeZa {
 
 
 		/// <summary>
-        /// 增加一条数据，不返回自增列ID
+        /// 增加一条数据，自增列ID写回lsh
 		/// </summary>
 		public void Add() {
 			StringBuilder strSql=new StringBuilder();
@@ -108,6 +108,7 @@ namespace IxmeZa {
 			parameters[6].IsNullable = true;
 
 			DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
 		}
 		/// <summary>
 		/// 更新一条数据

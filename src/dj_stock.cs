@@ -260,6 +260,7 @@ namespace IxmeZa
 			parameters[16].IsNullable = true;
 
 			DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			lsh = DbHelperOleDb.GetSingle("select @@IDENTITY").ToString();
 		}
 		/// <summary>
 		/// 更新一条数据

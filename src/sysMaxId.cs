@@ -193,6 +193,7 @@ namespace IxmeZa
 			parameters[15].Value = ysid;
 
             DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+            编号 = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
         }
         /// <summary>
         /// 更新一条数据

@@ -137,6 +137,7 @@ namespace IxmeZa
 			parameters[7].IsNullable = true;
 
 			DbHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
+			lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
 		}
 		/// <summary>
 		/// 更新一条数据

@@ -205,6 +205,7 @@ namespace IxmeZa
             parameters[17].Value = hykjc;
 
             DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
+            lsh = int.Parse(DbHelperOleDb.GetSingle("select @@IDENTITY").ToString());
         }
         /// <summary>
         /// 更新一条数据

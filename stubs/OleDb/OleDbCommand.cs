@@ -2,7 +2,8 @@
 // on to SQLite, keeping what Jet does where this library leans on it: one statement a command,
 // parameters bound by position (the n-th distinct @name takes the n-th parameter, and a name
 // used twice takes one value), "select top N" giving the first N rows, a COUNTER column
-// numbered by the engine, and engine errors raised as OleDbException.
+// numbered by the engine and read back by "select @@IDENTITY", and engine errors raised as
+// OleDbException.
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -70,7 +71,7 @@ namespace System.Data.OleDb
 
         private SqliteCommand ToSqlite()
         {
-            string text = CommandText;
+            string text = Regex.Replace(CommandText, @"@@identity\b", "last_insert_rowid()", RegexOptions.IgnoreCase);
             StringBuilder sql = new StringBuilder();
             List<string> names = new List<string>();
             for (int i = 0; i < text.Length; i++)

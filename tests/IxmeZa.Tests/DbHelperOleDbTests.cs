@@ -21,6 +21,7 @@ namespace IxmeZa.Tests
         public void StatementsAndQueries()
         {
             Assert.Equal(2, DbHelperOleDb.ExecuteSql("insert into base_ys(ysid,ysmc) select 'H1','red' union select 'H2','blue'"));
+            DbHelperOleDb.Close();
             Assert.Equal(1, DbHelperOleDb.ExecuteSql("update base_ys set ysmc=@content where ysid='H1'", "green"));
             Assert.Equal("green", DbHelperOleDb.GetSingle("select ysmc from base_ys where ysid='H1'"));
             Assert.Null(DbHelperOleDb.GetSingle("select ysmc from base_ys where ysid='none'"));
@@ -30,6 +31,7 @@ namespace IxmeZa.Tests
             DataTable rows = DbHelperOleDb.Query("select ysid from base_ys where ysid like 'H%' order by ysid").Tables["ds"];
             Assert.Equal(new[] { "H1", "H2" }, new[] { rows.Rows[0]["ysid"], rows.Rows[1]["ysid"] });
 
+            DbHelperOleDb.Close();
             var reader = DbHelperOleDb.ExecuteReader("select ysmc from base_ys where ysid='H2'");
             Assert.True(reader.Read());
             Assert.Equal("blue", reader["ysmc"]);
@@ -72,20 +74,22 @@ namespace IxmeZa.Tests
         [Fact]
         public void TransactionOfStatementsCommitsAllOrNothing()
         {
-            DbHelperOleDb.Open();
+            DbHelperOleDb.Close();
             DbHelperOleDb.ExecuteSqlTran(new ArrayList { "insert into base_kclb(lbid,lbmc) values ('T1','a')", " ", "insert into base_kclb(lbid,lbmc) values ('T2','b')" });
             Assert.Equal(2, Count("base_kclb", "lbid in ('T1','T2')"));
 
             ArrayList failing = new ArrayList { "insert into base_kclb(lbid,lbmc) values ('T3','c')", "insert into base_kclb(lbid,lbmc) values ('T1','again')" };
             Assert.Throws<Exception>(() => DbHelperOleDb.ExecuteSqlTran(failing));
             Assert.Equal(0, Count("base_kclb", "lbid='T3'"));
+            Assert.Throws<NullReferenceException>(() => DbHelperOleDb.ExecuteSqlTran(new ArrayList { "insert into base_kclb(lbid,lbmc) values ('T4','d')", null }));
+            Assert.Equal(0, Count("base_kclb", "lbid='T4'"));
             DbHelperOleDb.ExecuteSql("delete from base_kclb where lbid like 'T%'");
         }
 
         [Fact]
         public void TransactionOfParameterisedStatementsCommitsAllOrNothing()
         {
-            DbHelperOleDb.Open();
+            DbHelperOleDb.Close();
             Hashtable batch = new Hashtable();
             batch.Add("insert into base_ppda(ppbh,ppmc) values (@ppbh,@ppmc)", new[] {
                 new OleDbParameter("@ppbh", OleDbType.VarChar, 20) { Value = "U1" },
@@ -116,8 +120,8 @@ namespace IxmeZa.Tests
         [Fact]
         public void InsertImgStoresTheBytes()
         {
-            DbHelperOleDb.Open();
             DbHelperOleDb.ExecuteSql("create table img_test (pic IMAGE)");
+            DbHelperOleDb.Close();
             byte[] picture = { 0, 1, 2, 255, 0 };
             Assert.Equal(1, DbHelperOleDb.ExecuteSqlInsertImg("insert into img_test(pic) values (@fs)", picture));
             Assert.Equal(picture, DbHelperOleDb.GetSingle("select pic from img_test"));

@@ -22,7 +22,7 @@ namespace IxmeZa.Tests
         [Fact]
         public void StockCountDocuments()
         {
-            dj_kcpd first = Records.Fill(new dj_kcpd(), 1); first.Save(); first.lsh = Records.Last("dj_kcpd");
+            dj_kcpd first = Records.Fill(new dj_kcpd(), 1); first.Save(); Assert.Equal(Records.Last("dj_kcpd"), first.lsh);
             dj_kcpd second = Records.Fill(new dj_kcpd(), 2); second.Add(); second.lsh = Records.Last("dj_kcpd");
             dj_kcpd third = Records.Fill(new dj_kcpd(), 3); third.Add(); third.lsh = Records.Last("dj_kcpd");
             Records.AssertSame(first, new dj_kcpd(first.lsh));
@@ -49,7 +49,7 @@ namespace IxmeZa.Tests
         [Fact]
         public void StockReceipts()
         {
-            dj_stock first = Records.Fill(new dj_stock(), 1); first.Save(); first.lsh = Records.Last("dj_stock") + "";
+            dj_stock first = Records.Fill(new dj_stock(), 1); first.Save(); Assert.Equal(Records.Last("dj_stock") + "", first.lsh);
             dj_stock second = Records.Fill(new dj_stock(), 2); second.Add(); second.lsh = Records.Last("dj_stock") + "";
             Records.AssertSame(first, new dj_stock(first.lsh));
             Records.Fill(first, 4, "lsh"); Assert.True(first.Update());
@@ -155,6 +155,7 @@ namespace IxmeZa.Tests
             Assert.False(new sysMaxId().DeleteList(""));
             Assert.False(new sys_kcls().DeleteList(""));
             Assert.False(new xs_cxy().DeleteList(""));
+            Assert.False(new base_module().DeleteList(""));
             Assert.True(kept.Delete());
         }
     }

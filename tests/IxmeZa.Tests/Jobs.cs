@@ -28,7 +28,7 @@ namespace IxmeZa.Tests
             Assert.True(full ? second.Delete() : second.Delete("K2"));
         }
 
-        /// <summary>A class whose number the database gives; full: it has Save, Delete(), GetList(top, ...) and DeleteList too.</summary>
+        /// <summary>A class whose number the database gives; full: it has Save, which reads the number back, Delete(), GetList(top, ...) and DeleteList too.</summary>
         public static void Numbered<T>(string table, bool full, string key = "lsh") where T : new()
         {
             dynamic[] records = new dynamic[3];
@@ -36,7 +36,8 @@ namespace IxmeZa.Tests
             {
                 records[n] = Records.Fill(new T(), n + 1);
                 if (full && n == 0) records[n].Save(); else records[n].Add();
-                typeof(T).GetProperty(key).SetValue(records[n], Records.Last(table, key), null);
+                if (full) Assert.Equal(Records.Last(table, key), (int)typeof(T).GetProperty(key).GetValue(records[n], null));
+                else typeof(T).GetProperty(key).SetValue(records[n], Records.Last(table, key), null);
             }
             int[] numbers = records.Select(r => (int)typeof(T).GetProperty(key).GetValue(r, null)).ToArray();
             dynamic first = records[0];

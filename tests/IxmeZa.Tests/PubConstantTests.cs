@@ -14,11 +14,11 @@ namespace IxmeZa.Tests
         }
 
         [Fact]
-        public void AnEncryptedDBPathIsDecrypted()
+        public void AnEncryptedDBPathIsDecryptedWithTheKeyOfTheSettings()
         {
             string config = Path.GetTempFileName();
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"DBPath\" value=\"" + DESEncrypt.Encrypt("/data/shop.mdb")
-                + "\" /><add key=\"ConStringEncrypt\" value=\"true\" /></appSettings></configuration>");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"DBPath\" value=\"" + DESEncrypt.Encrypt("/data/shop.mdb", "shopkey")
+                + "\" /><add key=\"ConStringEncrypt\" value=\"true\" /><add key=\"DESKey\" value=\"shopkey\" /></appSettings></configuration>");
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
             AppDomain caller = AppDomain.CreateDomain("encrypted", null, setup);
             try
