@@ -137,10 +137,7 @@ namespace IxmeZa
         {
             OleDbCommand cmd=new OleDbCommand();
             cmd.Connection=Oledbconnection;
-            if (Oledbconnection.State == ConnectionState.Closed)
-            {
-                Oledbconnection.Open();
-            }
+            Open();
             OleDbTransaction tx=Oledbconnection.BeginTransaction();
             cmd.Transaction=tx;
             try
@@ -182,10 +179,7 @@ namespace IxmeZa
             cmd.Parameters.Add(strcontent);
             try
             {
-                if (Oledbconnection.State == ConnectionState.Closed)
-                {
-                    Oledbconnection.Open();
-                }
+                Open();
                 int rows = cmd.ExecuteNonQuery();
                 return rows;
             }
@@ -213,10 +207,7 @@ namespace IxmeZa
             cmd.Parameters.Add(myParameter);
             try
             {
-                if (Oledbconnection.State == ConnectionState.Closed)
-                {
-                    Oledbconnection.Open();
-                }
+                Open();
                 int rows = cmd.ExecuteNonQuery();
                 return rows;
             }
@@ -269,10 +260,7 @@ namespace IxmeZa
             OleDbCommand cmd = new OleDbCommand(strSQL, Oledbconnection);
             try
             {
-                if (Oledbconnection.State == ConnectionState.Closed)
-                {
-                    Oledbconnection.Open();
-                }
+                Open();
                 OleDbDataReader myReader = cmd.ExecuteReader();
                 return myReader;
             }
@@ -349,10 +337,7 @@ namespace IxmeZa
         /// <param name="SQLStringList">SQL语句的哈希表（key为sql语句，value是该语句的OleDbParameter[]）</param>
         public static void ExecuteSqlTran(System.Collections.Hashtable sqlStringList)
         {
-            if (Oledbconnection.State == ConnectionState.Closed)
-            {
-                Oledbconnection.Open();
-            }
+            Open();
             using (OleDbTransaction trans = Oledbconnection.BeginTransaction())
             {
                 OleDbCommand cmd = new OleDbCommand();
