@@ -10,8 +10,8 @@ namespace IxmeZa {
 	public class dj_mbrjfls {
 		public dj_mbrjfls() { 
 		}
-		public dj_mbrjfls(int ls){
-			GetModel(ls);
+		public dj_mbrjfls(int lsh){
+			GetModel(lsh);
 		}
 		#region Model
 		private string _scripid;

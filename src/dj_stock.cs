@@ -11,9 +11,9 @@ namespace IxmeZa
 	{
 		public dj_stock()
 		{}
-		public dj_stock(string ls)
+		public dj_stock(string lsh)
 		{
-			GetModel(ls);
+			GetModel(lsh);
 		}
 		#region Model
 		private string _dptid;

@@ -25,9 +25,9 @@ namespace IxmeZa
         #region 构造函数
         public sys_kcls()
         { }
-        public sys_kcls(int ls)
+        public sys_kcls(int lsh)
         {
-            GetModel(ls);
+            GetModel(lsh);
         }
         #endregion
 
