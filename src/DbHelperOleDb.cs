@@ -112,8 +112,7 @@ namespace IxmeZa
                 {
                     Oledbconnection.Open();
                 }
-                int cmdresult= cmd.ExecuteNonQuery();
-                return cmdresult;
+                return cmd.ExecuteNonQuery();
             }
             catch (OleDbException E)
             {
@@ -180,8 +179,7 @@ namespace IxmeZa
             try
             {
                 Open();
-                int rows = cmd.ExecuteNonQuery();
-                return rows;
+                return cmd.ExecuteNonQuery();
             }
             catch (OleDbException E)
             {
@@ -208,8 +206,7 @@ namespace IxmeZa
             try
             {
                 Open();
-                int rows = cmd.ExecuteNonQuery();
-                return rows;
+                return cmd.ExecuteNonQuery();
             }
             catch (OleDbException E)
             {
@@ -261,8 +258,7 @@ namespace IxmeZa
             try
             {
                 Open();
-                OleDbDataReader myReader = cmd.ExecuteReader();
-                return myReader;
+                return cmd.ExecuteReader();
             }
             catch (OleDbException E)
             {
@@ -349,7 +345,7 @@ namespace IxmeZa
                         string cmdText = myDE.Key.ToString();
                         OleDbParameter[] cmdParms = (OleDbParameter[])myDE.Value;
                         PrepareCommand(cmd, Oledbconnection, trans, cmdText, cmdParms);
-                        int val = cmd.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         cmd.Parameters.Clear();
 
                     }

@@ -23,8 +23,7 @@ namespace IxmeZa
                 {
                     dbPath = DESEncrypt.Decrypt(dbPath);
                 }
-                string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
-                return connectionStr;
+                return "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
             }
         }
 
@@ -42,8 +41,7 @@ namespace IxmeZa
             {
                 dbPath = DESEncrypt.Decrypt(dbPath);
             }
-            string connectionStr = "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
-            return connectionStr;
+            return "Provider=Microsoft.Jet.Oledb.4.0;Data Source=" + dbPath + ";Persist Security Info=True;";
         }
     }
     #endregion PubConstant
